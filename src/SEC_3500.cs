@@ -14,7 +14,7 @@ namespace Universal_App
 
         private string sec_ipaddress;
         private ModbusClient _sec3500 = new ModbusClient();
-        private Device[] All_Devices = new Device[255];
+        private SEC_Device[] All_Devices = new SEC_Device[255];
         private int[] deviceonlinestatusarray = new int[255];
 
         #endregion

@@ -93,7 +93,7 @@ namespace Universal_App
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            this.BackgroundImage = global::Universal_App.Properties.Resources.background_2;
+            this.BackgroundImage = global::Universal_App.Resources.background_2;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(376, 179);
             this.Controls.Add(this.btnYes);

@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using LiveCharts;
 using LiveCharts.Wpf;
-using LiveCharts.Configurations;
 using Azure.Storage.Blobs;
 
 namespace Universal_App

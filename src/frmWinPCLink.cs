@@ -1,24 +1,76 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Universal_App.Automation;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
-using Universal_App.PortableTerminal;
-using Universal_App.Communication;
 using EasyModbus;
-using static Universal_App.frmMain;
 using Azure;
-using Universal_App.ServiceReference1;
-using Universal_App.DynamicForm;
 using LiveCharts.Wpf;
-using static Universal_App.frmSequence;
 
 namespace Universal_App
 {
     public partial class frmWinPCLink : Form
     {
+        #region "API Declarations"
 
+        [DllImport("user32.dll")]
+        private static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
+        [DllImport("user32.dll")]
+        private static extern bool ReleaseCapture();
+        private const int WmNclbuttondown = 0xA1;
+        #endregion
+
+        #region Class Variables
+        private readonly Rs232 sensor;
+        private string deviceType;
+
+        // One index-table folder a model, each ending in a separator, since the file names are
+        // appended to them.
+        private readonly string MilleniumTablelocation;
+        private readonly string SEC3300Tablelocation;
+        private readonly string SEC3000Tablelocation;
+        private readonly string SignatureTablelocation;
+        private readonly string DIRTablelocation;
+        private readonly string EvoTablelocation;
+        private string deviceLocation;
+        private List<string> ListOfFiles = new List<string>();
+        private string[] ofiles;
+        private StreamReader newstream;
+        private StreamReader index_table;
+
+        // The operator's input, copied from the text boxes before the worker starts.
+        private string load_range, load_cal_gas, tweak_zero, tweak_span;
+        private string gas_name, gas_units, write_serial_number, warmup_time, set_target_temp;
+
+        private int number_of_commands;
+        private bool boolLoadTable, boolLoadRange, boolLoadCalGas, boolTweakZero, boolTweakSpan;
+        private bool boolSerialNumber, boolGasName, boolGasUnits, boolGasRange, boolCalVal, boolCalDate;
+        private bool boolTargetTemp, boolChecksum, boolFirmware, boolWriteGasName, boolWriteGasUnits;
+        private bool boolWriteSerialNumber, boolWarmUpTimeSet, boolSetTargetTemp, boolTemperature;
+        private bool boolRawSignal, boolAGCAnalytical, boolAGCReference, bool05VDCRef, boolZeroRAM;
+        private bool boolSpanRAM, boolConfigByte, boolWarmUpTime, boolAGCRAM, boolAbortWarmUp;
+        private bool boolZeroPotActual, boolSpanPotActual, bool4mAADValue, boolBeersLawFCOR;
+        private bool boolBeersTableIndex, boolStatusByte, boolNormalizedGasLevel, boolErrorByte;
+        private bool bool4mAZeroValue, bool20mASpanValue, boolCoolFactor, boolHotFactor;
+        #endregion
+
+        public frmWinPCLink(Rs232 sensor)
+        {
+            InitializeComponent();
+            this.sensor = sensor;
+            LoadParameters();
+
+            string tables = Properties.Settings.Default.IndexFileLocation;
+            MilleniumTablelocation = Path.Combine(tables, "SEC Millenium") + Path.DirectorySeparatorChar;
+            SEC3300Tablelocation = Path.Combine(tables, "SEC 3300") + Path.DirectorySeparatorChar;
+            SEC3000Tablelocation = Path.Combine(tables, "SEC 3000") + Path.DirectorySeparatorChar;
+            SignatureTablelocation = Path.Combine(tables, "SEC Signature") + Path.DirectorySeparatorChar;
+            DIRTablelocation = Path.Combine(tables, "SEC DIR") + Path.DirectorySeparatorChar;
+            EvoTablelocation = Path.Combine(tables, "SEC IR Evolution") + Path.DirectorySeparatorChar;
+        }
 
 
         /// <summary>
