@@ -796,6 +796,7 @@ namespace Universal_App
             boolTweakSpan = chbWriteTweakSpan.Checked;
             boolSerialNumber = chbReadSerialNumber.Checked;
             boolGasName = chbReadGasName.Checked;
+            boolGasUnits = chbReadGasUnits.Checked;
             boolGasRange = chbReadGasRange.Checked;
             boolCalVal = chbReadCalVal.Checked;
             boolCalDate = chbReadCalDate.Checked;
@@ -832,12 +833,17 @@ namespace Universal_App
 
             try
             {
-                // The four input boxes are read here on the UI thread, so the worker uses the
-                // values present when the button was pressed.
+                // The input boxes are read here on the UI thread, so the worker uses the values
+                // present when the button was pressed.
                 load_range = txtLoadRange.Text;
                 load_cal_gas = txtLoadCalGas.Text;
                 tweak_zero = txtWriteTweakZero.Text;
                 tweak_span = txtWriteTweakSpan.Text;
+                gas_name = txtWriteGasName.Text;
+                gas_units = txtWriteGasUnits.Text;
+                write_serial_number = txtWriteSerialNumber.Text;
+                warmup_time = txtSetWarmUpTime.Text;
+                set_target_temp = txtSetTargetTemperature.Text;
 
                 //Load index table
                 try

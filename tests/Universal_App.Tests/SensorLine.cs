@@ -18,7 +18,12 @@ namespace Universal_App.Tests
         private readonly Process socat;
         private readonly Process simulator;
 
-        public SensorLine(params string[] memory)
+        public SensorLine(params string[] memory) : this(true, memory)
+        {
+        }
+
+        /// <summary>Without the simulator, the test answers on the other end itself (OpenPeer).</summary>
+        public SensorLine(bool simulated, params string[] memory)
         {
             Folder = Path.Combine(Path.GetTempPath(), "line-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
@@ -28,6 +33,10 @@ namespace Universal_App.Tests
             for (int i = 0; i < 100 && !File.Exists(Folder + "/sim"); i++)
             {
                 Thread.Sleep(50);
+            }
+            if (!simulated)
+            {
+                return;
             }
             string dll = Directory.GetFiles(Path.Combine(Root, "stubs", "SensorSimulator", "bin"), "SensorSimulator.dll", SearchOption.AllDirectories).First();
             simulator = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {Folder}/sim {Folder}/memory.txt") { UseShellExecute = false });
@@ -39,9 +48,12 @@ namespace Universal_App.Tests
 
         public Rs232 Connect() => new Rs232(Port);
 
+        /// <summary>Stops the sensor, so that the line no longer answers.</summary>
+        public void Silence() => simulator.Kill();
+
         public void Dispose()
         {
-            foreach (Process process in new[] { simulator, socat })
+            foreach (Process process in new[] { simulator, socat }.Where(p => p != null))
             {
                 try
                 {

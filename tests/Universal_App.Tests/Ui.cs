@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
@@ -14,24 +15,51 @@ namespace Universal_App.Tests
     /// <summary>Drives the program's windows as a person would, on a thread of their own.</summary>
     internal static class Ui
     {
-        /// <summary>Runs body on a new STA thread, which its windows' messages are pumped on.</summary>
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (Action body in Work.GetConsumingEnumerable())
+                {
+                    body();
+                }
+            })
+            { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Runs body on the one UI thread of the tests, as the program has one: Mono's Windows Forms
+        /// posts the workers' progress to the thread that first made a window.
+        /// </summary>
         public static void Run(Action body)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 try
                 {
-                    body();
+                    // A ticking timer keeps Mono's message queue awake, so that DoEvents also
+                    // runs the calls that the workers post back to this thread.
+                    using (var awake = new System.Windows.Forms.Timer { Interval = 20, Enabled = true })
+                    {
+                        body();
+                    }
                 }
                 catch (Exception e)
                 {
                     error = e;
                 }
+                finally
+                {
+                    done.Set();
+                }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(2)))
+            if (!done.Wait(TimeSpan.FromMinutes(2)))
             {
                 throw new TimeoutException("The window's test did not end.");
             }
@@ -59,9 +87,6 @@ namespace Universal_App.Tests
         public static T Get<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
-        public static void Set(object form, string name, object value) =>
-            form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(form, value);
-
         public static string Text(Form form, string name) => Get<Control>(form, name).Text;
 
         public static void Click(Form form, string name) => Get<Button>(form, name).PerformClick();
@@ -69,29 +94,30 @@ namespace Universal_App.Tests
         public static void Type(Form form, string name, string text) => Get<Control>(form, name).Text = text;
 
         /// <summary>
-        /// Answers every message box that opens while it is in use, on any thread, and keeps the
-        /// text of each.
+        /// While in use, answers every message box that opens, on any thread, and keeps the text
+        /// of each; any other dialog is handed once to the given answer.
         /// </summary>
-        public sealed class MessageBoxes : IDisposable
+        public sealed class Dialogs : IDisposable
         {
             private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             private readonly List<string> seen = new List<string>();
 
-            public MessageBoxes(DialogResult answer = DialogResult.OK)
+            public Dialogs(DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Tag == null).ToList())
                     {
-                        string text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+                        box.Tag = answer;
+                        if (!box.GetType().Name.Contains("MessageBox"))
+                        {
+                            dialog?.Invoke(box);
+                            continue;
+                        }
                         lock (seen)
                         {
-                            if (box.Tag == null)
-                            {
-                                seen.Add(text ?? box.Text);
-                            }
+                            seen.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) as string);
                         }
-                        box.Tag = answer;
                         box.BeginInvoke(new Action(() => box.DialogResult = answer));
                     }
                 };
