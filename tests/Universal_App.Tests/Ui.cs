@@ -87,6 +87,10 @@ namespace Universal_App.Tests
         public static T Get<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
+        /// <summary>Every control inside the given one, however deep.</summary>
+        public static IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
+
         public static string Text(Form form, string name) => Get<Control>(form, name).Text;
 
         public static void Click(Form form, string name) => Get<Button>(form, name).PerformClick();
@@ -111,7 +115,8 @@ namespace Universal_App.Tests
                         box.Tag = answer;
                         if (!box.GetType().Name.Contains("MessageBox"))
                         {
-                            dialog?.Invoke(box);
+                            // Posted, so that a dialog the answer opens is answered too.
+                            box.BeginInvoke(new Action(() => dialog?.Invoke(box)));
                             continue;
                         }
                         lock (seen)
