@@ -95,7 +95,7 @@ namespace Universal_App
                         case (int)GasNamePartNumber.PROPANE_WITH_REJECTION_METHANE:
                             return "PROPANE_WITH_REJECTION_METHANE";
                         case (int)GasNamePartNumber.PROPANE_PPM:
-                            return "PROPANE_PPM:";
+                            return "PROPANE_PPM";
                         case (int)GasNamePartNumber.JP4:
                             return "JP4";
                         case (int)GasNamePartNumber.JP:
@@ -181,17 +181,17 @@ namespace Universal_App
                         case (int)GasNamePartNumber.CO:
                             return "CO";
                         case (int)GasNamePartNumber.NH3:
-                            return "ACETYLENE";
+                            return "NH3";
                         case (int)GasNamePartNumber.CH2F2:
-                            return "ACETYLENE";
+                            return "CH2F2";
                         case (int)GasNamePartNumber.C4F6:
-                            return "ACETYLENE";
+                            return "C4F6";
                         case (int)GasNamePartNumber.CH3F:
-                            return "ACETYLENE";
+                            return "CH3F";
                         case (int)GasNamePartNumber.C5F8:
-                            return "ACETYLENE";
+                            return "C5F8";
                         case (int)GasNamePartNumber.C5HF7:
-                            return "ACETYLENE";
+                            return "C5HF7";
                     }
             }
             return null;
