@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -55,8 +56,19 @@ namespace Universal_App
 
         public SerialPort SelectedComm { get; }
 
+        /// <summary>
+        /// Shows an error in a message box. A worker's error is handed to the thread of the
+        /// program's windows, where Windows Forms controls belong, and the worker waits until the
+        /// box is closed.
+        /// </summary>
         public static void ShowError(string message)
         {
+            Form window = Application.OpenForms.Cast<Form>().FirstOrDefault();
+            if (window != null && window.InvokeRequired)
+            {
+                window.Invoke(new Action(() => ShowError(message)));
+                return;
+            }
             MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 

@@ -42,6 +42,21 @@ namespace Universal_App.Tests
             Ui.WaitFor(() => !Ui.Get<BackgroundWorker>(window, "bgwWinPCLink").IsBusy);
         }
 
+        /// <summary>Keeps each value the worker reports for the bar, sorted: Mono may run the posted reports out of order.</summary>
+        private static List<int> RecordBar(frmWinPCLink window)
+        {
+            var bar = new List<int>();
+            Ui.Get<BackgroundWorker>(window, "bgwWinPCLink").ProgressChanged += (sender, e) =>
+            {
+                if (e.ProgressPercentage == 0)
+                {
+                    bar.Add((int)e.UserState);
+                    bar.Sort();
+                }
+            };
+            return bar;
+        }
+
         [Fact]
         public void StartShowsTheDeviceTypeListsTheModelsTablesAndRestoresTheCheckboxes()
         {
@@ -225,17 +240,10 @@ namespace Universal_App.Tests
                 Ui.Run(() =>
                 {
                     frmWinPCLink window = Open(evolution);
-                    var bar = new List<int>();
-                    Ui.Get<BackgroundWorker>(window, "bgwWinPCLink").ProgressChanged += (sender, e) =>
-                    {
-                        if (e.ProgressPercentage == 0)
-                        {
-                            bar.Add((int)e.UserState);
-                        }
-                    };
+                    List<int> bar = RecordBar(window);
                     Press(window, "btnRefreshSensorInfo");
                     Assert.All(info, box => Assert.NotEqual("", Ui.Text(window, box)));
-                    Assert.Equal(new[] { 12, 24, 30, 36, 48, 60, 72, 84, 96 }, bar.OrderBy(value => value));
+                    Assert.Equal(new[] { 12, 24, 30, 36, 48, 60, 72, 84, 96 }, bar);
                     Press(window, "btnRefreshSensorStatus");
                     Assert.All(status.Concat(new[] { "txtCoolFactor", "txtHotFactor" }), box => Assert.NotEqual("", Ui.Text(window, box)));
                     window.Close();
@@ -270,16 +278,9 @@ namespace Universal_App.Tests
                     }
                     Ui.Type(window, "txtLoadRange", "200");
                     Ui.Type(window, "txtWriteGasName", "ETHANE");
-                    var bar = new List<int>();
-                    Ui.Get<BackgroundWorker>(window, "bgwWinPCLink").ProgressChanged += (sender, e) =>
-                    {
-                        if (e.ProgressPercentage == 0)
-                        {
-                            bar.Add((int)e.UserState);
-                        }
-                    };
+                    List<int> bar = RecordBar(window);
                     Press(window, "btnRunChecked");
-                    Assert.Equal(new[] { 0, 16, 33, 50, 66, 83 }, bar.OrderBy(value => value));
+                    Assert.Equal(new[] { 0, 16, 33, 50, 66, 83 }, bar);
                     // The reads run before the write of the gas name.
                     Assert.Equal(new[] { "METHANE", "200", "0x003C" }, new[] { "txtReadGasName", "txtReadGasRamge", "txtReadChecksum" }.Select(box => Ui.Text(window, box)));
                     Press(window, "btnReadGasName");
@@ -313,6 +314,7 @@ namespace Universal_App.Tests
         {
             using (var line = new SensorLine())
             {
+                string folder = Environment.CurrentDirectory;
                 Environment.CurrentDirectory = line.Folder;
                 string exports = Path.Combine(line.Folder, "S:", "Product Dev Files", "Parameter Checks");
                 Directory.CreateDirectory(exports);
@@ -341,6 +343,7 @@ namespace Universal_App.Tests
                     }
                     window.Close();
                 });
+                Environment.CurrentDirectory = folder;
             }
         }
 

@@ -98,6 +98,10 @@ namespace Universal_App.Tests
         private static string Beside(string file)
         {
             string path = AppDomain.CurrentDomain.BaseDirectory + file;
+            if (Directory.Exists(path))
+            {
+                Directory.Delete(path);
+            }
             File.Delete(path);
             return path;
         }
@@ -182,9 +186,9 @@ namespace Universal_App.Tests
                     using (var dialogs = new Ui.Dialogs())
                     {
                         Ui.Click(window, "btnStart");
-                        Ui.WaitFor(() => Ui.Get<ListBox>(window, "listData").Items.Count >= 2);
+                        Ui.WaitFor(() => dialogs.Seen.Count > 0);
                         Ui.Click(window, "btnStop");
-                        Assert.NotEmpty(dialogs.Seen);
+                        Ui.WaitFor(() => Ui.Get<ListBox>(window, "listData").Items.Count == 1);
                     }
                     window.Close();
                 });

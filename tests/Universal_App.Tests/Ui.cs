@@ -43,12 +43,7 @@ namespace Universal_App.Tests
             {
                 try
                 {
-                    // A ticking timer keeps Mono's message queue awake, so that DoEvents also
-                    // runs the calls that the workers post back to this thread.
-                    using (var awake = new System.Windows.Forms.Timer { Interval = 20, Enabled = true })
-                    {
-                        body();
-                    }
+                    body();
                 }
                 catch (Exception e)
                 {
