@@ -22,7 +22,7 @@ namespace Universal_App.Tests
         {
         }
 
-        /// <summary>Without the simulator, the test answers on the other end itself (OpenPeer).</summary>
+        /// <summary>Without the simulator, the test itself answers on the other end.</summary>
         public SensorLine(bool simulated, params string[] memory)
         {
             Folder = Path.Combine(Path.GetTempPath(), "line-" + Guid.NewGuid().ToString("N"));
