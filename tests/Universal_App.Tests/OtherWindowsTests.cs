@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -80,6 +81,25 @@ namespace Universal_App.Tests
                     Assert.Equal(line.Folder, Properties.Settings.Default.IndexFileLocation);
                 });
             }
+        }
+
+        [Fact]
+        public void SavingOnExitKeepsTheFileLocationsBesideATickedFlag()
+        {
+            Ui.Run(() =>
+            {
+                Properties.Settings.Default.Reload();
+                _ = Properties.Settings.Default.IndexFileLocation; // loads the values
+                foreach (SettingsPropertyValue value in Properties.Settings.Default.PropertyValues)
+                {
+                    value.SerializedValue = null; // nothing saved yet, as at a first start
+                }
+                Properties.Settings.Default.Read_Firmware = true;
+                Program.SaveSettings();
+                Properties.Settings.Default.Reload();
+                Assert.True(Properties.Settings.Default.Read_Firmware);
+                Assert.Equal("Index Tables", Properties.Settings.Default.IndexFileLocation);
+            });
         }
 
         /// <summary>Starts the logger, lets it log the given number of rows, stops it, and returns the CSV's rows.</summary>
