@@ -18,6 +18,7 @@ mkdir -p run && cd run
 for model in "SEC Millenium" "SEC 3300" "SEC 3000" "SEC Signature" "SEC DIR" "SEC IR Evolution"; do
     mkdir -p "Index Tables/$model"
 done
+mkdir -p "S:/Product Dev Files/Parameter Checks"
 set -- mono "$root/src/bin/Debug/net48/Universal_App.exe" "$line/sensor" "$@"
 if [ -z "$DISPLAY" ]; then
     set -- xvfb-run -a -s "-screen 0 1600x900x24" "$@"
