@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -383,6 +384,22 @@ namespace Universal_App.Tests
                         Ui.WaitFor(() => dialogs.Seen.Count == 1);
                     }
                     Assert.Equal("", Ui.Text(window, "txtReadSerialNumber"));
+                    window.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void DraggingTheTopPanelLeavesTheWindowOpen()
+        {
+            using (var line = new SensorLine())
+            {
+                Ui.Run(() =>
+                {
+                    frmWinPCLink window = Open(line);
+                    typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Ui.Get<Control>(window, "metroPanel1"), new object[] { new MouseEventArgs(MouseButtons.Left, 0, 10, 10, 0) });
+                    Assert.True(window.Visible);
                     window.Close();
                 });
             }
