@@ -73,7 +73,7 @@ namespace Universal_App.Tests
                     frmWinPCLink first = Open(line);
                     Ui.Get<CheckBox>(first, "chbReadGasName").Checked = true;
                     Ui.Click(first, "btnClose_App");
-                    Properties.Settings.Default.Save();
+                    Program.SaveSettings();
                     Properties.Settings.Default.Reload();
 
                     var window = (frmWinPCLink)Program.CreateWindow(line.Connect(), new[] { line.Port });

@@ -65,7 +65,7 @@ namespace Universal_App.Tests
                     {
                         settings.ShowDialog();
                     }
-                    Properties.Settings.Default.Save();
+                    Program.SaveSettings();
                     Properties.Settings.Default.Reload();
                     Assert.Equal(new[] { line.Folder, csv, database }, new[] { Properties.Settings.Default.IndexFileLocation, Properties.Settings.Default.ProductionFinalExcelLocation, Properties.Settings.Default.ProductionAccessDatabaseLocation });
 
