@@ -62,8 +62,8 @@ namespace Universal_App
                         break;
                     case (int)ProgressChangedActions.READ_TARGET_TEMP: // Read the temperature target from the EEPROM
                         // The " °C" suffix is added here, so the text box no longer holds a bare
-                        // number. TextboxToString strips it again by keeping only the first two
-                        // characters.
+                        // number. TextboxToString strips it again by keeping the text before the
+                        // space.
                         txtReadTargetTemp.Text = ((int)e.UserState).ToString()+" \u00B0"+"C";                        
                         break;
                     case (int)ProgressChangedActions.READ_CHECKSUM: // Read Checksum
@@ -723,22 +723,29 @@ namespace Universal_App
             catch (Exception)
             {
                 // The fallback path is the current directory plus "\Index Tables\SEC ", then
-                // deviceType, then the selected item's text, with no separator between those last
-                // parts. l is not reset here, so indices go on from wherever the first attempt
-                // stopped.
-                using (StreamReader reader = new StreamReader(Directory.GetCurrentDirectory().ToString()+ "\\Index Tables\\SEC "+deviceType+cmbLinear_Table.SelectedItem))
+                // deviceType, a separator and the selected item's text. l starts again at 0, so
+                // the fallback table is sent as a new table, and a failure here is shown.
+                l = 0;
+                try
                 {
-                    //Parse through the file
-                    while ((i = reader.ReadLine()) != null)
+                    using (StreamReader reader = new StreamReader(Directory.GetCurrentDirectory().ToString()+ "\\Index Tables\\SEC "+deviceType+"\\"+cmbLinear_Table.SelectedItem))
                     {
+                        //Parse through the file
+                        while ((i = reader.ReadLine()) != null)
+                        {
 
-                        k = Rs232.MyByteParser(i);
+                            k = Rs232.MyByteParser(i);
 
-                        j = l;
-                        sensor.SendCommand(sensor.SelectedComm, 47, ref j, ref k);
+                            j = l;
+                            sensor.SendCommand(sensor.SelectedComm, 47, ref j, ref k);
 
-                        l++;
+                            l++;
+                        }
                     }
+                }
+                catch (Exception ex)
+                {
+                    Rs232.ShowError(ex.Message);
                 }
             }
         }
@@ -785,6 +792,11 @@ namespace Universal_App
 
         private void btnRunChecked_Click(object sender, EventArgs e)
         {
+            // A run still going keeps its snapshot and its table.
+            if (bgwWinPCLink.IsBusy)
+            {
+                return;
+            }
             // The checkbox states are copied into fields before the worker starts. The run,
             // TextboxToString and clearCheckedReadParameters then all use this same snapshot.
             // Changing a checkbox later has no effect on them until the next run or until
@@ -995,6 +1007,7 @@ namespace Universal_App
                         }
                         break;
                 }
+                form.Dispose();
             } catch (Exception ex)
             {
                 Rs232.ShowError(ex.Message);
@@ -1043,11 +1056,10 @@ namespace Universal_App
             if (boolTargetTemp)
             {
                 converted += "Target Temp (C),";
-                // Only the first two characters are kept, which drops the " °C" added in
-                // bgwWinPCLink_ProgressChanged. For example, "35 °C" becomes "35". A three-digit
-                // value is cut to two digits, a one-digit value keeps a trailing space, and a box
-                // shorter than two characters throws ArgumentOutOfRangeException.
-                convertedValue += txtReadTargetTemp.Text.Substring(0, 2) + ",";
+                // The text before the first space is kept, which drops the " °C" added in
+                // bgwWinPCLink_ProgressChanged. For example, "35 °C" becomes "35", and an empty
+                // box gives an empty field.
+                convertedValue += txtReadTargetTemp.Text.Split(' ')[0] + ",";
             }
             if (boolChecksum)
             {

@@ -293,17 +293,21 @@ namespace Universal_App
             // Rebuilt on each call, in step with the Items.Clear above, so no entries from a
             // previously detected model remain.
             ListOfFiles = new List<string>();
+            // An unknown model has no folder, so its list stays empty.
+            if (deviceLocation == "")
+            {
+                return;
+            }
 
             // AllDirectories means tables in subfolders of the model's folder are listed too.
             ofiles = Directory.GetFiles(deviceLocation, "*.txt", SearchOption.AllDirectories);
             foreach (string i in ofiles)
             {
                 //file names are compared in lowercase
-                string current_file_path = i.ToLower();
-                // The match runs on the whole lowercased path from Directory.GetFiles, folders
-                // included. So "Tables\Old\CO.txt" and "Archive\x.txt" are dropped, and so is any
-                // path that merely contains the letters, such as "Holder.txt". If deviceLocation
-                // itself contains either word, every table is dropped.
+                string current_file_path = i.Substring(deviceLocation.Length).ToLower();
+                // The match runs on the lowercased path below deviceLocation, folders included.
+                // So "Old\CO.txt" and "Archive\x.txt" are dropped, and so is any path that
+                // merely contains the letters, such as "Holder.txt".
                 if (!current_file_path.Contains("archive") && !current_file_path.Contains("old"))
                 {
                     // ListOfFiles keeps the full path and the combo box gets only the file name.

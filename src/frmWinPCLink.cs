@@ -194,14 +194,14 @@ namespace Universal_App
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Analytical...");
-                        bgwWinPCLink.ReportProgress(13, sensor.GetReference(0));
+                        bgwWinPCLink.ReportProgress(13, sensor.GetAnalytical(0));
                         break;
                         }
                     case 14: //RAD_Val_Read_AGC_Reference
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Reference...");
-                        bgwWinPCLink.ReportProgress(14, sensor.GetAnalytical(0));
+                        bgwWinPCLink.ReportProgress(14, sensor.GetReference(0));
                         break;
                         }
                     case 15: //RAD_Val_Read_VDC_Reference
@@ -581,11 +581,11 @@ namespace Universal_App
 
                         bgwWinPCLink.ReportProgress(0, 15);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Analytical...");
-                        bgwWinPCLink.ReportProgress(13, sensor.GetReference(0));
+                        bgwWinPCLink.ReportProgress(13, sensor.GetAnalytical(0));
 
                         bgwWinPCLink.ReportProgress(0, 20);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Reference...");
-                        bgwWinPCLink.ReportProgress(14, sensor.GetAnalytical(0));
+                        bgwWinPCLink.ReportProgress(14, sensor.GetReference(0));
 
                         bgwWinPCLink.ReportProgress(0, 25);
                         bgwWinPCLink.ReportProgress(1, "Reading VDC Reference...");
@@ -726,11 +726,11 @@ namespace Universal_App
 
                         bgwWinPCLink.ReportProgress(0, 44);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Analytical...");
-                        bgwWinPCLink.ReportProgress(13, sensor.GetReference(0));
+                        bgwWinPCLink.ReportProgress(13, sensor.GetAnalytical(0));
 
                         bgwWinPCLink.ReportProgress(0, 48);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Reference...");
-                        bgwWinPCLink.ReportProgress(14, sensor.GetAnalytical(0));
+                        bgwWinPCLink.ReportProgress(14, sensor.GetReference(0));
 
                         bgwWinPCLink.ReportProgress(0, 52);
                         bgwWinPCLink.ReportProgress(1, "Reading VDC Reference...");

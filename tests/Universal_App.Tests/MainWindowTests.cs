@@ -61,6 +61,7 @@ namespace Universal_App.Tests
         [Fact]
         public void StartShowsTheDeviceTypeListsTheModelsTablesAndRestoresTheCheckboxes()
         {
+            using (var unknown = new SensorLine("device_type = Other"))
             using (var line = new SensorLine())
             {
                 string tables = Path.Combine(line.Folder, "Index Tables", "SEC IR Evolution");
@@ -82,6 +83,17 @@ namespace Universal_App.Tests
                     Assert.Equal(new object[] { "CH4.txt" }, Ui.Get<ComboBox>(window, "cmbLinear_Table").Items.Cast<object>());
                     Assert.True(Ui.Get<CheckBox>(window, "chbReadGasName").Checked);
                     Assert.False(Ui.Get<CheckBox>(window, "chbReadGasUnits").Checked);
+                    window.Close();
+
+                    // A model the program does not know has no folder, and so no tables.
+                    Exception failed = null;
+                    System.Threading.ThreadExceptionEventHandler note = (sender, e) => failed = e.Exception;
+                    Application.ThreadException += note;
+                    window = Open(unknown);
+                    Application.ThreadException -= note;
+                    Assert.Null(failed);
+                    Assert.Equal("No Device Type", Ui.Text(window, "txtDeviceType"));
+                    Assert.Empty(Ui.Get<ComboBox>(window, "cmbLinear_Table").Items);
                     window.Close();
                 });
             }
@@ -107,7 +119,7 @@ namespace Universal_App.Tests
                 ("btnReadSpanValue_20mA", "txtReadSpanValue_20mA", "4000"), ("btnHotFactor", "txtHotFactor", "25"),
                 // The readings drift from read to read.
                 ("btnReadTemperature", "txtReadTemperature", @"^23\.\d \u00B0C$"), ("btnReadRawSignal", "txtReadRawSignal", @"^3099\d|^3100\d"),
-                ("btnReadAGCAnalytical", "txtReadAGCAnalytical", @"^REF: 2\.5\d\d V$"), ("btnReadAGCReference", "txtReadAGCReference", @"^CH0: 2\.4\d\d V$"),
+                ("btnReadAGCAnalytical", "txtReadAGCAnalytical", @"^CH0: 2\.4\d\d V$"), ("btnReadAGCReference", "txtReadAGCReference", @"^REF: 2\.5\d\d V$"),
                 ("btnReadNormalizedGasLevel", "txtReadNormalizedGasLevel", @"^\d+$")
             };
             using (var line = new SensorLine())
@@ -247,6 +259,7 @@ namespace Universal_App.Tests
                     Assert.Equal(new[] { 12, 24, 30, 36, 48, 60, 72, 84, 96 }, bar);
                     Press(window, "btnRefreshSensorStatus");
                     Assert.All(status.Concat(new[] { "txtCoolFactor", "txtHotFactor" }), box => Assert.NotEqual("", Ui.Text(window, box)));
+                    Assert.Equal(("CH0", "REF"), (Ui.Text(window, "txtReadAGCAnalytical").Substring(0, 3), Ui.Text(window, "txtReadAGCReference").Substring(0, 3)));
                     window.Close();
 
                     window = Open(sec3000);
@@ -255,6 +268,7 @@ namespace Universal_App.Tests
                     Assert.Equal("0.5 VDC Ref", Ui.Text(window, "btnReadVDCReference_0_5"));
                     Press(window, "btnRefreshAll");
                     Assert.All(info.Concat(status), box => Assert.NotEqual("", Ui.Text(window, box)));
+                    Assert.Equal(("CH0", "REF"), (Ui.Text(window, "txtReadAGCAnalytical").Substring(0, 3), Ui.Text(window, "txtReadAGCReference").Substring(0, 3)));
                     Assert.Equal("", Ui.Text(window, "txtCoolFactor"));
                     Assert.Equal("", Ui.Text(window, "txtHotFactor"));
                     window.Close();
@@ -298,15 +312,33 @@ namespace Universal_App.Tests
             {
                 Directory.CreateDirectory(Path.Combine(line.Folder, "Index Tables", "SEC IR Evolution"));
                 File.WriteAllText(Path.Combine(line.Folder, "Index Tables", "SEC IR Evolution", "CO2.txt"), "1\n2\n0x10\n");
+                // A table that fails part way is sent again, as a new table, from the model's
+                // folder below the working folder.
+                File.WriteAllText(Path.Combine(line.Folder, "Index Tables", "SEC IR Evolution", "CO.txt"), "1\n2\nzz\n");
+                string folder = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(line.Folder, "run", "Index Tables", "SEC IR Evolution")).Parent.Parent.FullName;
+                File.WriteAllText(Path.Combine("Index Tables", "SEC IR Evolution", "CO.txt"), "5\n6\n");
                 Ui.Run(() =>
                 {
                     frmWinPCLink window = Open(line);
-                    Ui.Get<ComboBox>(window, "cmbLinear_Table").SelectedIndex = 0;
-                    Ui.Click(window, "btnLoadTable");
-                    Press(window, "btnReadChecksum");
-                    Assert.Equal("0x0013", Ui.Text(window, "txtReadChecksum"));
+                    var tables = Ui.Get<ComboBox>(window, "cmbLinear_Table");
+                    foreach (var (table, checksum) in new[] { ("CO2.txt", "0x0013"), ("CO.txt", "0x000B") })
+                    {
+                        tables.SelectedIndex = tables.Items.IndexOf(table);
+                        Ui.Click(window, "btnLoadTable");
+                        Press(window, "btnReadChecksum");
+                        Assert.Equal(checksum, Ui.Text(window, "txtReadChecksum"));
+                    }
+                    // With no table selected and no fallback file, the error is shown.
+                    tables.SelectedIndex = -1;
+                    using (var dialogs = new Ui.Dialogs())
+                    {
+                        Ui.Click(window, "btnLoadTable");
+                        Ui.WaitFor(() => dialogs.Seen.Count == 1);
+                    }
                     window.Close();
                 });
+                Environment.CurrentDirectory = folder;
             }
         }
 
