@@ -127,7 +127,8 @@ namespace Universal_App
                 
                 updateTimeStamp = DateTime.Now;
 
-                UpdateGraph(decimalAnalytical0, decimalAnalytical1, decimalReference, updateTimeStamp);
+                // The chart is a control, so it is updated on the window's thread.
+                Invoke(new Action(() => UpdateGraph(decimalAnalytical0, decimalAnalytical1, decimalReference, updateTimeStamp)));
                 UpdateCSVFile(decimalAnalytical0, decimalAnalytical1, decimalReference, updateTimeStamp);
             }
         }
@@ -138,6 +139,12 @@ namespace Universal_App
 
         private void bgworkerGatherData_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A failed read is shown, and nothing is listed or polled until Start is pressed again.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             listData.Items.Add("NGL: " + normalizedGasLevel + "\tTemp: " + unittemperature + "\tAnalytical CH0: " + decimalAnalytical0.ToString() + "\t\tAnalytical CH1: " + decimalAnalytical1.ToString() + "\t\tReference: " + decimalReference.ToString() + "\t" + updateTimeStamp.ToString());
             timerRefresh.Start();
         }
@@ -146,7 +153,7 @@ namespace Universal_App
         {
             try
             {
-                if (runningf)
+                if (runningf && !bgworkerGatherData.IsBusy)
                 {
                     timerRefresh.Stop();
                     bgworkerGatherData.RunWorkerAsync();

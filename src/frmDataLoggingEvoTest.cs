@@ -6,6 +6,7 @@ using LiveCharts;
 using LiveCharts.Wpf;
 using System.Drawing;
 using System.IO;
+using System.Globalization;
 
 namespace Universal_App
 {
@@ -163,7 +164,7 @@ namespace Universal_App
 
                     decimal[] plots = { decimalAnalytical0, decimalAnalytical1, decimalReference };
 
-                    UpdateGraph(plots, updateTimeStamp);
+                    Invoke(new Action(() => UpdateGraph(plots, updateTimeStamp)));
                     UpdateCSVFile(decimalAnalytical0, decimalAnalytical1, decimalReference, updateTimeStamp);
 
                 }
@@ -185,7 +186,7 @@ namespace Universal_App
 
                     decimal[] plots = { decimalAnalytical0, decimalAnalytical1, decimalAnalytical2, decimalReference };
 
-                    UpdateGraph(plots, updateTimeStamp);
+                    Invoke(new Action(() => UpdateGraph(plots, updateTimeStamp)));
                     UpdateCSVFile(decimalAnalytical0, decimalAnalytical1, decimalReference, updateTimeStamp);
                 }
             }
@@ -194,6 +195,12 @@ namespace Universal_App
 
         private void bgworkerGatherData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A failed read is shown, and nothing is listed or polled until Start is pressed again.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             if (isThisASampleDraw)
             {
                 // This runs on the UI thread, so the list can be updated here from the values the
@@ -250,7 +257,7 @@ namespace Universal_App
                     // Sample-draw rows have five fields (CH0, CH1, CH2, Reference, timestamp). The
                     // other mode writes four fields to a separate file, so the two layouts never
                     // mix in one file.
-                    string delimeter = decimalAnalytical0 + "," + decimalAnalytical1 + "," + decimalAnalytical2 + "," + decimalReference + "," + TimeStamp + "\n";
+                    string delimeter = decimalAnalytical0.ToString(CultureInfo.InvariantCulture) + "," + decimalAnalytical1.ToString(CultureInfo.InvariantCulture) + "," + decimalAnalytical2.ToString(CultureInfo.InvariantCulture) + "," + decimalReference.ToString(CultureInfo.InvariantCulture) + "," + TimeStamp + "\n";
 
                     // AppendAllText creates the file in the application directory on first use and
                     // adds one row per reading.
@@ -259,7 +266,7 @@ namespace Universal_App
                 else
                 {
                     string filePath = AppDomain.CurrentDomain.BaseDirectory + "Evo Test Data Logger.csv";
-                    string delimeter = decimalAnalytical0 + "," + decimalAnalytical1 + "," + decimalReference + "," + TimeStamp + "\n";
+                    string delimeter = decimalAnalytical0.ToString(CultureInfo.InvariantCulture) + "," + decimalAnalytical1.ToString(CultureInfo.InvariantCulture) + "," + decimalReference.ToString(CultureInfo.InvariantCulture) + "," + TimeStamp + "\n";
 
                     File.AppendAllText(filePath, delimeter);
                 }

@@ -106,13 +106,20 @@ namespace Universal_App
 
                 decimal[] decArray = { normalizedGasLevel};
 
-                UpdateGraph(decArray, updateTimeStamp);
+                // The chart is a control, so it is updated on the window's thread.
+                Invoke(new Action(() => UpdateGraph(decArray, updateTimeStamp)));
                 UpdateCSVFile(normalizedGasLevel, updateTimeStamp);
             }
         }
 
         private void bgworkerGatherData_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A failed read is shown, and nothing is listed or polled until Start is pressed again.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             listData.Items.Add("Normalized Gas Level: " + normalizedGasLevel.ToString() + "\t\t" + updateTimeStamp.ToString());
             timerRefresh.Start();
         }

@@ -102,15 +102,36 @@ namespace Universal_App.Tests
             });
         }
 
-        /// <summary>Starts the logger, lets it log the given number of rows, stops it, and returns the CSV's rows.</summary>
+        /// <summary>Chart values that note a value added on a thread other than the window's.</summary>
+        private sealed class WindowValues : LiveCharts.ChartValues<decimal>, System.Collections.IList
+        {
+            private readonly System.Threading.Thread window = System.Threading.Thread.CurrentThread;
+
+            public bool AddedElsewhere { get; private set; }
+
+            int System.Collections.IList.Add(object value)
+            {
+                AddedElsewhere |= System.Threading.Thread.CurrentThread != window;
+                Add((decimal)value);
+                return Count - 1;
+            }
+        }
+
+        /// <summary>
+        /// Starts the logger, lets it log the given number of rows, stops it, and returns the CSV's
+        /// rows; the chart must have had each value on the window's thread.
+        /// </summary>
         private static string[] Log(Form window, int rows, string csv)
         {
             var list = Ui.Get<ListBox>(window, "listData");
+            var chart = Ui.Get<CartesianChart>(window, "chartData");
+            chart.Series.ForEach(series => series.Values = new WindowValues());
             Ui.Click(window, "btnStart");
             Ui.WaitFor(() => list.Items.Count >= rows);
             Ui.Click(window, "btnStop");
             Ui.WaitFor(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(window, "bgworkerGatherData").IsBusy);
-            Assert.Equal(list.Items.Count, Ui.Get<CartesianChart>(window, "chartData").Series[0].Values.Count);
+            Assert.Equal(list.Items.Count, chart.Series[0].Values.Count);
+            Assert.All(chart.Series, series => Assert.False(((WindowValues)series.Values).AddedElsewhere));
             return File.ReadAllLines(csv);
         }
 
@@ -214,6 +235,31 @@ namespace Universal_App.Tests
                 });
             }
             Directory.Delete(csv);
+        }
+
+        [Fact]
+        public void AReadThatFailsIsShownAndNeitherListedNorPolledAgain()
+        {
+            foreach (string logger in new[] { "frmDataLogging", "frmDataLoggingEvoTest", "frmDataLoggingNormalizedGas" })
+            {
+                using (var line = new SensorLine())
+                {
+                    Ui.Run(() =>
+                    {
+                        Form window = Create(line, logger);
+                        window.Show();
+                        line.Silence();
+                        using (var dialogs = new Ui.Dialogs())
+                        {
+                            Ui.Click(window, "btnStart");
+                            Ui.WaitFor(() => dialogs.Seen.Count == 1);
+                        }
+                        Assert.Empty(Ui.Get<ListBox>(window, "listData").Items);
+                        Assert.False(Ui.Get<Timer>(window, "timerRefresh").Enabled);
+                        window.Close();
+                    });
+                }
+            }
         }
 
         [Fact]
