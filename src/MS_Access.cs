@@ -41,8 +41,14 @@ namespace Universal_App
             command.Parameters.AddWithValue("?", keyword + "%");
             var adapter = new OleDbDataAdapter(command);
             var tableForSearch = new DataTable();
-            adapter.Fill(tableForSearch);
-            conn_s.Close();
+            try
+            {
+                adapter.Fill(tableForSearch);
+            }
+            finally
+            {
+                conn_s.Close();
+            }
             return tableForSearch;
         }
 
@@ -255,8 +261,14 @@ namespace Universal_App
             conn_s.Open();
             var adapter = new OleDbDataAdapter("SELECT * FROM qrySerialNbrs" + " WHERE [P/N]" + " Like '" + firmware_version + "%'", conn_s);
             var tableForSearch = new DataTable();
-            adapter.Fill(tableForSearch);
-            conn_s.Close();
+            try
+            {
+                adapter.Fill(tableForSearch);
+            }
+            finally
+            {
+                conn_s.Close();
+            }
             // True only when the query returns at least one row.
             if (tableForSearch != null && tableForSearch.Rows.Count > 0)
             {

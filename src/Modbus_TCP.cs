@@ -39,6 +39,7 @@ namespace Universal_App
             }
             catch (Exception ex)
             {
+                _client.Disconnect();
                 Console.WriteLine("Unable to connect to Main SEC 3500");
                 return null;
             }

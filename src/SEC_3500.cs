@@ -61,6 +61,7 @@ namespace Universal_App
             }
             catch (Exception)
             {
+                _sec3500.Disconnect();
                 Console.WriteLine("Unable to connect to Main SEC 3500");
                 return null;
             }
@@ -153,6 +154,7 @@ namespace Universal_App
             }
             catch (Exception)
             {
+                _sec3500.Disconnect();
                 Console.WriteLine("Unable to connect to Main SEC 3500");
                 return 0;
             }
