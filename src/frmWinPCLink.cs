@@ -91,7 +91,7 @@ namespace Universal_App
             {
                 // There is no default. A code with no case sends nothing and reports nothing.
                 switch (lbl_comm) { 
-                    case 2: //RAD_Val_Read_Serial_Number
+                    case Command.READ_SERIAL_NUMBER: //RAD_Val_Read_Serial_Number
                         {
                         // A single command sets the bar to 50 before the exchange. Nothing in this
                         // method sets it higher afterwards.
@@ -101,7 +101,7 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(2, sensor.GetSerialNumber());
                         break;
                         }
-                    case 3:   //RAD_Val_Read_Gas_Name:
+                    case Command.READ_GAS_NAME:   //RAD_Val_Read_Gas_Name:
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
 
@@ -109,7 +109,7 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(3, sensor.GetGasName());
                         break;
                         }
-                    case 4: //RAD_Val_Read_Units
+                    case Command.READ_GAS_UNITS: //RAD_Val_Read_Units
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
 
@@ -117,7 +117,7 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(4, sensor.GetGasUnits());
                         break;
                         }
-                    case 5:  //RAD_Val_Read_Gas_Range:
+                    case Command.READ_GAS_RANGE:  //RAD_Val_Read_Gas_Range:
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
 
@@ -125,7 +125,7 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(5, sensor.GetGasRange());
                         break;
                         }
-                    case 6: //RAD_Val_Read_Cal_Val
+                    case Command.READ_CAL_VALUE: //RAD_Val_Read_Cal_Val
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
 
@@ -133,7 +133,7 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(6, sensor.GetCalibratedValue(0));
                         break;
                         }
-                    case 7: //RAD_Val_Read_Cal_Date
+                    case Command.READ_CAL_DATE: //RAD_Val_Read_Cal_Date
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
 
@@ -141,7 +141,7 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(7, sensor.getLast_Calibration_Date());
                         break;
                         }
-                    case 8: //RAD_Val_Read_Target_Temp
+                    case Command.READ_TARGET_TEMPERATURE: //RAD_Val_Read_Target_Temp
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Target Temp...");
@@ -152,13 +152,13 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(8, sensor.Read_Target_Temp(ref TempUnit, 0));
                         break;
                         }
-                    case 9: //RAD_Val_Read_Checksum
+                    case Command.READ_CHECKSUM: //RAD_Val_Read_Checksum
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Checksum...");
                         // Only the exact text "IR Evolution" selects the table checksum. Every
                         // other deviceType, including an empty one, uses the SEC3000 variant. The
-                        // same split repeats in cases 47, 49 and 50.
+                        // same split repeats in SENSOR_INFO, REFRESH_ALL and RUN_CHECKED.
                         if (deviceType == "IR Evolution")
                         {
                             bgwWinPCLink.ReportProgress(9, sensor.GetTableChecksum(0));
@@ -169,84 +169,84 @@ namespace Universal_App
                         }
                         break;
                         }
-                    case 10: //RAD_Val_Read_Firmware
+                    case Command.READ_FIRMWARE: //RAD_Val_Read_Firmware
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Firmware...");
                         bgwWinPCLink.ReportProgress(10, sensor.GetFirmware());
                         break;
                         }
-                    case 11: //RAD_Val_Read_Temperature
+                    case Command.READ_TEMPERATURE: //RAD_Val_Read_Temperature
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Unit Temperature...");
                         bgwWinPCLink.ReportProgress(11, sensor.GetUnitTemperature());
                         break;
                         }
-                    case 12: //RAD_Val_Read_Raw_Signal
+                    case Command.READ_RAW_SIGNAL: //RAD_Val_Read_Raw_Signal
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Raw Signal...");
                         bgwWinPCLink.ReportProgress(12, sensor.GetRawReference(0));
                         break;
                         }
-                    case 13: //RAD_Val_Read_AGC_Analytical
+                    case Command.READ_AGC_ANALYTICAL: //RAD_Val_Read_AGC_Analytical
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Analytical...");
                         bgwWinPCLink.ReportProgress(13, sensor.GetAnalytical(0));
                         break;
                         }
-                    case 14: //RAD_Val_Read_AGC_Reference
+                    case Command.READ_AGC_REFERENCE: //RAD_Val_Read_AGC_Reference
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC Reference...");
                         bgwWinPCLink.ReportProgress(14, sensor.GetReference(0));
                         break;
                         }
-                    case 15: //RAD_Val_Read_VDC_Reference
+                    case Command.READ_0_5_VDC_REF: //RAD_Val_Read_VDC_Reference
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading VDC Reference...");
                         bgwWinPCLink.ReportProgress(15, sensor.getFour_Volt_Reference());
                         break;
                         }
-                    case 16: //RAD_Val_Read_Zero_RAM
+                    case Command.READ_ZERO_RAM: //RAD_Val_Read_Zero_RAM
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Zero RAM...");
                         bgwWinPCLink.ReportProgress(16, sensor.getBalance_Pot_Value_Byte(0));
                         break;
                         }
-                    case 17: //RAD_Val_Read_Span_RAM
+                    case Command.READ_SPAN_RAM: //RAD_Val_Read_Span_RAM
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Span RAM...");
                         bgwWinPCLink.ReportProgress(17, sensor.getSpan_Pot_Value(0));
                         break;
                         }
-                    case 54: //RAD_Val_Read_AGC_RAM
+                    case Command.READ_AGC_RAM: //RAD_Val_Read_AGC_RAM
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading AGC RAM...");
                         bgwWinPCLink.ReportProgress(54, sensor.getAGC_Pot_Value(0));
                         break;
                         }
-                    case 18: //RAD_Val_Read_Config_Byte
+                    case Command.READ_CONFIG_BYTE: //RAD_Val_Read_Config_Byte
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Config Byte...");
                         bgwWinPCLink.ReportProgress(18, sensor.getConfig_Byte_B());
                         break;
                         }
-                    case 19: //RAD_Val_Read_WarmUp_Time:
+                    case Command.READ_WARMUP_TIME: //RAD_Val_Read_WarmUp_Time:
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Warm-Up Time...");
                         bgwWinPCLink.ReportProgress(19, sensor.getWarmUp_Time());
                         break;
                         }
-                    case 20: //RAD_Val_Abort_Warmup:
+                    case Command.ABORT_WARMUP: //RAD_Val_Abort_Warmup:
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Aborting Warm-Up..");
@@ -256,77 +256,77 @@ namespace Universal_App
                         sensor.Abort_Warmup();
                         break;
                         }
-                    case 21: //RAD_Val_Read_Balance_Pot_Actual
+                    case Command.READ_ZERO_POT_ACTUAL: //RAD_Val_Read_Balance_Pot_Actual
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Zero Pot Actual...");
                         bgwWinPCLink.ReportProgress(21, sensor.getBalance_Pot_Actual_Value(0));
                         break;
                         }
-                    case 22: //RAD_Val_Read_Span_Pot_Actual
+                    case Command.READ_SPAN_POT_ACTUAL: //RAD_Val_Read_Span_Pot_Actual
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Span Pot Actual...");
                         bgwWinPCLink.ReportProgress(22, sensor.getSpan_Pot_Actual_Value(0));
                         break;
                         }
-                    case 23: //RAD_Val_Read_4_20mA_AD_Value
+                    case Command.READ_4MA_AD_VALUE: //RAD_Val_Read_4_20mA_AD_Value
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading 4mA A/D Value...");
                         bgwWinPCLink.ReportProgress(23, sensor.FourToTwentyMAValue());
                         break;
                         }
-                    case 24: //RAD_Val_Read_Beers_FCOR
+                    case Command.READ_BEERS_LAW_FCOR: //RAD_Val_Read_Beers_FCOR
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Beer's Law FCOR...");
                         bgwWinPCLink.ReportProgress(24, sensor.getFCOR_Index());
                         break;
                         }
-                    case 25: //RAD_Val_Read_Beers_FCOR_Index
+                    case Command.READ_BEERS_TABLE_INDEX: //RAD_Val_Read_Beers_FCOR_Index
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Beer's Table Index...");
                         bgwWinPCLink.ReportProgress(25, sensor.getBeers_Table_Index());
                         break;
                         }
-                    case 26: //RAD_Val_Read_Status_Byte:
+                    case Command.READ_STATUS_BYTE: //RAD_Val_Read_Status_Byte:
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Status Byte...");
                         bgwWinPCLink.ReportProgress(26, sensor.GetUnitStatus());
                         break;
                         }
-                    case 27: //RAD_Val_Read_Normalize_Gas_Level
+                    case Command.READ_NORMALIZED_GAS_LEVEL: //RAD_Val_Read_Normalize_Gas_Level
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Normalized Gas Level...");
                         bgwWinPCLink.ReportProgress(27, sensor.getNormal_Gas_Value(0));
                         break;
                         }
-                    case 28: //RAD_Val_Read_Error_Byte
+                    case Command.READ_ERROR_BYTE: //RAD_Val_Read_Error_Byte
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading Error Byte...");
                         bgwWinPCLink.ReportProgress(28, sensor.GetErrorCode());
                         break;
                         }
-                    case 29: //RAD_Val_Read_4_mA_Zero_Value
+                    case Command.READ_4MA_ZERO_VALUE: //RAD_Val_Read_4_mA_Zero_Value
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading 4mA Zero Value...");
                         bgwWinPCLink.ReportProgress(29, sensor.getFour_mA_Zero_Value(0));
                         break;
                         }
-                    case 30: //RAD_Val_Read_4_mA_Span_Value
+                    case Command.READ_20MA_SPAN_VALUE: //RAD_Val_Read_4_mA_Span_Value
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Reading 20mA Span Value...");
                         bgwWinPCLink.ReportProgress(30, sensor.getFour_mA_Span_Value(0));
                         break;
                         }
-                    case 52: //RAD_Val_Read_Cool_Zero_Factor
+                    case Command.READ_COOL_FACTOR: //RAD_Val_Read_Cool_Zero_Factor
                         {
                             // On a 3300 or 3000 this case reports nothing at all, not even status
                             // text or the 50 on the bar. Whatever the display showed before stays
@@ -339,7 +339,7 @@ namespace Universal_App
                             }
                             break;
                         }
-                    case 53: //RAD_Val_Read_Hot_Zero_Factor
+                    case Command.READ_HOT_FACTOR: //RAD_Val_Read_Hot_Zero_Factor
                         {
                             if ((deviceType != "3300") && (deviceType != "3000"))
                             {
@@ -349,14 +349,14 @@ namespace Universal_App
                             }
                             break;
                         }
-                    case 40: //RAD_Val_Abort_Power_Up_Fault
+                    case Command.ABORT_POWERUP_FAULT: //RAD_Val_Abort_Power_Up_Fault
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Aborting Power Up Fault...");
                         sensor.Abort_PowerUp_Fault();
                         break;
                         }
-                    case 41: //RAD_Val_Clear_Config_Byte
+                    case Command.ZERO_CONFIG_BYTE: //RAD_Val_Clear_Config_Byte
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Zeroing Config Byte...");
@@ -364,7 +364,7 @@ namespace Universal_App
                         break;
                         }
 
-                    case 43: //RAD_Val_Load_Start_Gas_Range
+                    case Command.LOAD_RANGE: //RAD_Val_Load_Start_Gas_Range
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Loading Gas Range...");
@@ -374,7 +374,7 @@ namespace Universal_App
                         sensor.SetGasRange(load_range);
                         break;
                         }
-                    case 44: //RAD_Val_Load_Start_Cal_Gas
+                    case Command.LOAD_CAL_GAS: //RAD_Val_Load_Start_Cal_Gas
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Loading Cal Gas...");
@@ -384,7 +384,7 @@ namespace Universal_App
                         sensor.setCalibrated_Value(float.Parse(load_cal_gas));
                         break;
                         }
-                    case 45: //RAD_Val_Write_Zero_Tweak
+                    case Command.WRITE_TWEAK_ZERO: //RAD_Val_Write_Zero_Tweak
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Writing Zero Tweak...");
@@ -395,7 +395,7 @@ namespace Universal_App
                         sensor.setFour_mA_Zero(int.Parse(tweak_zero), sensor.getFour_mA_Zero_Value(1));
                         break;
                         }
-                    case 46: //RAD_Val_Write_Span_Tweak:
+                    case Command.WRITE_TWEAK_SPAN: //RAD_Val_Write_Span_Tweak:
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Writing Span Tweak...");
@@ -403,7 +403,7 @@ namespace Universal_App
                         break;
                         }
 
-                    case 35: //RAD_Val_Write_Gas_Name
+                    case Command.WRITE_GAS_NAME: //RAD_Val_Write_Gas_Name
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Writing Gas Name...");
@@ -411,7 +411,7 @@ namespace Universal_App
 
                         break;
                         }
-                    case 36:  //RAD_Val_Write_Gas_Units
+                    case Command.WRITE_GAS_UNITS:  //RAD_Val_Write_Gas_Units
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Writing Gas Units...");
@@ -419,7 +419,7 @@ namespace Universal_App
 
                         break;
                         }
-                    case 37: //RAD_Val_Write_Serial
+                    case Command.WRITE_SERIAL_NUMBER: //RAD_Val_Write_Serial
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Writing Serial Number...");
@@ -428,7 +428,7 @@ namespace Universal_App
 
                         break;
                         }
-                    case 38: // RAD_Val_Write_Warmup
+                    case Command.SET_WARMUP_TIME: // RAD_Val_Write_Warmup
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Writing Warm-Up Time...");
@@ -439,7 +439,7 @@ namespace Universal_App
                         sensor.setWarmUp_Time(Int32.Parse(warmup_time));
                         break;
                         }
-                    case 39: //RAD_Val_Write_Target_Temp
+                    case Command.SET_TARGET_TEMP: //RAD_Val_Write_Target_Temp
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Setting Target Temperature...");
@@ -449,7 +449,7 @@ namespace Universal_App
                         sensor.Store_Target_Temp(Int32.Parse(set_target_temp), 0);
                         break;
                         }
-                    case 31: //RAD_Val_Send_SetZero
+                    case Command.ZERO_UNIT: //RAD_Val_Send_SetZero
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Sending Zero Command...");
@@ -472,7 +472,7 @@ namespace Universal_App
 
                         break;
                         }
-                    case 32: //RAD_Val_Send_SetSpan
+                    case Command.SPAN_UNIT: //RAD_Val_Send_SetSpan
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Sending Span Command...");
@@ -489,7 +489,7 @@ namespace Universal_App
 
                         break;
                         }
-                    case 33: //// RAD_Val_Start_4_20mA_Cal
+                    case Command.CALIBRATION_4_20MA: //// RAD_Val_Start_4_20mA_Cal
                         {
                         bgwWinPCLink.ReportProgress(0, 50);
                         bgwWinPCLink.ReportProgress(1, "Starting 4-20mA Calibration...");
@@ -513,7 +513,7 @@ namespace Universal_App
                         bgwWinPCLink.ReportProgress(51, sensor.GetDeviceType());
                         break;
                         }
-                    case 47: //RAD_Val_Read_B
+                    case Command.SENSOR_INFO: //RAD_Val_Read_B
                         {
 
                         // This group uses fixed percentages from 12 up to 96. The bar never
@@ -565,7 +565,7 @@ namespace Universal_App
 
                         break;
                         }
-                    case 48: //RAD_Val_Read_C
+                    case Command.SENSOR_STATUS: //RAD_Val_Read_C
                         {
 
                         // Percentages run from 5 to 95. On a 3300 or 3000 the cool and hot factor
@@ -667,11 +667,11 @@ namespace Universal_App
 
                         break;
                         }
-                    case 49: //RAD_Val_Read_A
+                    case Command.REFRESH_ALL: //RAD_Val_Read_A
                         {
 
-                        // Combines the reads of cases 47 and 48 in one pass, with its own
-                        // percentages from 4 to 99.
+                        // Combines the reads of SENSOR_INFO and SENSOR_STATUS in one pass, with its
+                        // own percentages from 4 to 99.
                         bgwWinPCLink.ReportProgress(0, 4);
                         bgwWinPCLink.ReportProgress(1, "Reading Serial Number...");
                         bgwWinPCLink.ReportProgress(2, sensor.GetSerialNumber());
@@ -758,8 +758,8 @@ namespace Universal_App
 
                         if ((deviceType != "3300") && (deviceType != "3000"))
                         {
-                            // Unlike case 48, this step sends no percentage, so the bar stays at
-                            // 70 while the cool factor is read.
+                            // Unlike SENSOR_STATUS, this step sends no percentage, so the bar stays
+                            // at 70 while the cool factor is read.
                             bgwWinPCLink.ReportProgress(1, "Reading Cool Factor...");
                             bgwWinPCLink.ReportProgress(52, sensor.getCool_Zero_Factor(0));
                         }
@@ -812,7 +812,7 @@ namespace Universal_App
 
                         break;
                         }
-                    case 50: //RAD_Val_Write_All
+                    case Command.RUN_CHECKED: //RAD_Val_Write_All
                         {
 
                         int current_line = 0;
@@ -1094,8 +1094,9 @@ namespace Universal_App
                             current_line++;
                         }
                         // Runs whenever boolCoolFactor is set, with no device-type check, unlike
-                        // case 52. boolHotFactor below behaves the same way. Cool factor also runs
-                        // here, before Abort Warm-Up, although it is summed near the end above.
+                        // READ_COOL_FACTOR. boolHotFactor below behaves the same way. Cool factor
+                        // also runs here, before Abort Warm-Up, although it is summed near the end
+                        // above.
                         if (boolCoolFactor)
                         {
                             bgwWinPCLink.ReportProgress(1, "Reading Cool Factor...");
