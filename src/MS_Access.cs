@@ -1,4 +1,3 @@
-using EasyModbus;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -18,7 +17,6 @@ namespace Universal_App
         public MS_Access(string con_string)
         {
             Connection_String = con_string;
-            Command = Command;
         }
 
         public string Connection_String

@@ -1,6 +1,5 @@
 using EasyModbus;
 using System;
-using static Universal_App.MS_Access;
 
 namespace Universal_App
 {

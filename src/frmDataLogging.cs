@@ -22,7 +22,7 @@ namespace Universal_App
         private string unittemperature;
         private const int WmNclbuttondown = 161;
         private const int HtCaption = 2;
-        private bool runningf;
+        private bool running;
 
         private System.ComponentModel.IContainer components;
         private LiveCharts.WinForms.CartesianChart chartData;
@@ -81,7 +81,7 @@ namespace Universal_App
         {
             try
             {
-                runningf = true;
+                running = true;
                 
                 if (!bgworkerGatherData.IsBusy)
                 {
@@ -100,7 +100,7 @@ namespace Universal_App
         {
             try
             {
-                runningf = false;
+                running = false;
 
                 bgworkerGatherData.CancelAsync();
                 timerRefresh.Stop();
@@ -113,7 +113,7 @@ namespace Universal_App
 
         private void bgworkerGatherData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (runningf)
+            if (running)
             {
                 normalizedGasLevel = sensor.getNormal_Gas_Value(0);
                 unittemperature = sensor.GetUnitTemperature();
@@ -153,7 +153,7 @@ namespace Universal_App
         {
             try
             {
-                if (runningf && !bgworkerGatherData.IsBusy)
+                if (running && !bgworkerGatherData.IsBusy)
                 {
                     timerRefresh.Stop();
                     bgworkerGatherData.RunWorkerAsync();

@@ -41,7 +41,7 @@ namespace Universal_App
         private string unittemperature;
         private bool isThisASampleDraw;
 
-        private bool runningf;
+        private bool running;
         #endregion
         public frmDataLoggingEvoTest(Rs232 sensorPass, bool sampledraw)
         {
@@ -108,7 +108,7 @@ namespace Universal_App
         {
             try
             {
-                runningf = true;
+                running = true;
                 // The IsBusy guard lets Start be pressed again while a read is running without
                 // RunWorkerAsync throwing.
                 if (!bgworkerGatherData.IsBusy)
@@ -126,7 +126,7 @@ namespace Universal_App
         {
             try
             {
-                runningf = false;
+                running = false;
                 // DoWork never checks CancellationPending, so a read already in progress still
                 // completes and its row is still listed.
                 bgworkerGatherData.CancelAsync();
@@ -142,7 +142,7 @@ namespace Universal_App
        
         private void bgworkerGatherData_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (runningf == true)
+            if (running == true)
             {
                 if (!isThisASampleDraw)
                 {
@@ -211,7 +211,7 @@ namespace Universal_App
             {
                 listData.Items.Add("Analytical CH0: " + decimalAnalytical0 + "V\tAnalytical CH1: " + decimalAnalytical1 + "V\tReference: " + decimalReference + "V\t\t" + updateTimeStamp);
             }
-            // This restarts the polling loop. It runs even after Stop, so the runningf check in
+            // This restarts the polling loop. It runs even after Stop, so the running check in
             // the tick is what actually ends the loop.
             timerRefresh.Start();
         }
@@ -220,7 +220,7 @@ namespace Universal_App
         {
             try
             {
-                if (runningf)
+                if (running)
                 {
                     timerRefresh.Stop();
                     // Stopping the timer before restarting the worker keeps ticks from piling up

@@ -16,7 +16,7 @@ namespace Universal_App
         private const int WmNclbuttondown = 161;
         private const int HtCaption = 2;
         private string serialNumber;
-        private bool runningf;
+        private bool running;
 
         private System.ComponentModel.IContainer components;
         private ListBox listData;
@@ -66,7 +66,7 @@ namespace Universal_App
         {
             try
             {
-                runningf = true;
+                running = true;
 
                 if (!bgworkerGatherData.IsBusy)
                 {
@@ -85,7 +85,7 @@ namespace Universal_App
         {
             try
             {
-                runningf = false;
+                running = false;
 
                 bgworkerGatherData.CancelAsync();
                 timerRefresh.Stop();
@@ -98,7 +98,7 @@ namespace Universal_App
 
         private void bgworkerGatherData_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (runningf)
+            if (running)
             {
                 normalizedGasLevel = sensor.getNormal_Gas_ValueUInt16(0);
 
@@ -128,7 +128,7 @@ namespace Universal_App
         {
             try
             {
-                if (runningf)
+                if (running)
                 {
                     timerRefresh.Stop();
                     bgworkerGatherData.RunWorkerAsync();
@@ -180,7 +180,7 @@ namespace Universal_App
             }
         }
 
-        private void frmDataLoggingEvoTest_Paint(object sender, PaintEventArgs e)
+        private void frmDataLoggingNormalizedGas_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.DrawRectangle(Pens.Black, new Rectangle(0, 0, Width - 1, Height - 1));
         }
@@ -323,7 +323,7 @@ namespace Universal_App
             this.Name = "frmDataLoggingNormalizedGas";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Evo Data Logging";
-            this.Paint += new PaintEventHandler(this.frmDataLoggingEvoTest_Paint);
+            this.Paint += new PaintEventHandler(this.frmDataLoggingNormalizedGas_Paint);
             this.panel1.ResumeLayout(false);
             this.metroPanel1.ResumeLayout(false);
             this.ResumeLayout(false);
